@@ -1,0 +1,22 @@
+#!/bin/bash
+# Installs what is missing (Debian packages), builds the solution and runs the tests under Mono
+# and Xvfb with the run settings of README.md.
+set -e
+cd "$(dirname "$0")"
+missing=""
+for package in mono-complete xvfb xauth; do
+    dpkg -s "$package" >/dev/null 2>&1 || missing="$missing $package"
+done
+if [ -n "$missing" ]; then
+    apt-get update
+    DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
+fi
+dotnet build OutlookTemplates.slnx
+source stubs/settings.sh
+log=$(mktemp)
+set +e
+xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    tests/bin/Debug/net48/Tests.dll -noappdomain 2>&1 | tee "$log"
+status=${PIPESTATUS[0]}
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/echo $((\1-\2-\3-\4)) passed, $((\2+\3)) failed/p' "$log" | bash
+exit $status

@@ -1,0 +1,75 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace OutlookTemplates
+{
+	/// <summary>
+	/// A RichTextBox whose formatting calls change one property of the selected text and keep the
+	/// others, character by character, so a selection of mixed fonts keeps its mix.
+	/// </summary>
+	public class RichTextBoxEx : RichTextBox
+	{
+		private bool changing;
+
+		public void SetSelectionFont(string face)
+		{
+			ChangeFont(font => new Font(face, font.Size, font.Style));
+		}
+
+		public void SetSelectionSize(float size)
+		{
+			ChangeFont(font => new Font(font.FontFamily, size, font.Style));
+		}
+
+		public void SetSelectionBold(bool bold)
+		{
+			ChangeStyle(FontStyle.Bold, bold);
+		}
+
+		public void SetSelectionItalic(bool italic)
+		{
+			ChangeStyle(FontStyle.Italic, italic);
+		}
+
+		public void SetSelectionUnderlined(bool underlined)
+		{
+			ChangeStyle(FontStyle.Underline, underlined);
+		}
+
+		private void ChangeStyle(FontStyle style, bool on)
+		{
+			ChangeFont(font => new Font(font, on ? font.Style | style : font.Style & ~style));
+		}
+
+		/// <summary>
+		/// With nothing selected the change applies to the text typed next.
+		/// </summary>
+		private void ChangeFont(Func<Font, Font> change)
+		{
+			int start = SelectionStart;
+			int length = SelectionLength;
+			if (length == 0)
+			{
+				SelectionFont = change(SelectionFont ?? Font);
+				return;
+			}
+			changing = true;
+			for (int i = start; i < start + length; i++)
+			{
+				Select(i, 1);
+				SelectionFont = change(SelectionFont ?? Font);
+			}
+			changing = false;
+			Select(start, length);
+		}
+
+		protected override void OnSelectionChanged(EventArgs e)
+		{
+			if (!changing)
+			{
+				base.OnSelectionChanged(e);
+			}
+		}
+	}
+}
