@@ -57,11 +57,32 @@ namespace OutlookTemplates
 			changing = true;
 			for (int i = start; i < start + length; i++)
 			{
+				Font font = CharacterFont(i);
 				Select(i, 1);
-				SelectionFont = change(SelectionFont ?? Font);
+				SelectionFont = change(font);
 			}
 			changing = false;
 			Select(start, length);
+		}
+
+		/// <summary>
+		/// Mono reports the font of the character before the last one for the text's last
+		/// character, so that one is read from a copy that has a character after it.
+		/// </summary>
+		private Font CharacterFont(int index)
+		{
+			Select(index, 1);
+			if (index < TextLength - 1)
+			{
+				return SelectionFont ?? Font;
+			}
+			using (RichTextBox copy = new RichTextBox())
+			{
+				copy.Rtf = SelectedRtf;
+				copy.AppendText(" ");
+				copy.Select(0, 1);
+				return copy.SelectionFont ?? Font;
+			}
 		}
 
 		protected override void OnSelectionChanged(EventArgs e)

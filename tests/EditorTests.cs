@@ -1,0 +1,25 @@
+using System.Drawing;
+using OutlookTemplates;
+using Xunit;
+
+public class EditorTests
+{
+    [Fact]
+    public void FormattingChangesOnlyItsOwnPropertyOfEachSelectedCharacter()
+    {
+        frmNewTemplate editor = new frmNewTemplate();
+        RichTextBoxEx box = editor.richTextBoxEx1;
+        box.Text = "abc";
+        box.Select(0, 1);
+        box.SetSelectionBold(true);
+        box.Select(0, 3);
+        box.SetSelectionSize(14);
+        box.SetSelectionItalic(true);
+        box.Select(0, 1);
+        Assert.Equal(FontStyle.Bold | FontStyle.Italic, box.SelectionFont.Style);
+        Assert.Equal(14, box.SelectionFont.Size);
+        box.Select(1, 1);
+        Assert.Equal(FontStyle.Italic, box.SelectionFont.Style);
+        Assert.Equal(14, box.SelectionFont.Size);
+    }
+}
