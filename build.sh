@@ -12,6 +12,8 @@ if [ -n "$missing" ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
 fi
 dotnet build OutlookTemplates.slnx
+bash stubs/services.sh start
+trap "bash stubs/services.sh stop" EXIT
 source stubs/settings.sh
 log=$(mktemp)
 set +e

@@ -55,6 +55,7 @@ namespace OutlookTemplates
 
                 myproxy = new WebProxy(_Engine.GetProxyName());
                 myproxy.Credentials = CredentialCache.DefaultCredentials;
+                SMETemp.Proxy = myproxy;
 
             }
         }

@@ -1,9 +1,13 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using OutlookTemplates;
+using OutlookTemplates.SMETemplates;
+using Xunit;
 
 static class Helpers
 {
@@ -13,6 +17,46 @@ static class Helpers
         string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         Environment.SetEnvironmentVariable("APPDATA", Directory.CreateDirectory(folder).FullName);
         return folder;
+    }
+
+    // Stores the backup account where IO.CheckLocal reads it.
+    internal static void StoreAccount(string account)
+    {
+        string folder = Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), Application.ProductName);
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "Account.lic"), account);
+    }
+
+    // The backup service's copy of the test account's templates, through the add-in's own client.
+    internal static DataTable Backup()
+    {
+        return Client().CrS("alice", "secret");
+    }
+
+    internal static SmeTemplates Client()
+    {
+        return new SmeTemplates { Proxy = AddinModule.myproxy };
+    }
+
+    // Waits up to ten seconds for a condition that a background thread makes true.
+    internal static void WaitFor(Func<bool> condition)
+    {
+        for (int i = 0; i < 200 && !condition(); i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(50);
+        }
+        Assert.True(condition());
+    }
+
+    // Waits for a message box (of any thread), closes it and returns its text.
+    internal static string CloseMessageBox()
+    {
+        Form box = null;
+        WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(IsMessageBox)) != null);
+        string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        box.Invoke((Action)box.Close);
+        return text;
     }
 
     // Starts the add-in in the mail client stand-in and opens a mail window; the forms manager
