@@ -31,7 +31,7 @@ namespace OutlookTemplates
 			{ "<full-name>", "displayName" }, { "<first-name>", "givenName" }, { "<initials>", "initials" },
 			{ "<last-name>", "sn" }, { "<login-name>", "sAMAccountName" }, { "<country>", "co" },
 			{ "<country-code>", "countryCode" }, { "<country-id>", "c" }, { "<city>", "l" }, { "<state>", "st" },
-			{ "<postal-code>", "postalCode" }, { "<p.o.-box>", "postOfficeBox" }, { "<street-addr>", "streetAddress" },
+			{ "<postal-code>", "postalCode" }, { "<p.o.-box>", "postOfficeBox" }, { "<street-addr>", "street" },
 			{ "<company>", "company" }, { "<department>", "department" }, { "<title>", "title" },
 			{ "<principal>", "userPrincipalName" }, { "<employee-id>", "employeeID" }, { "<tel>", "telephoneNumber" },
 			{ "<fax>", "facsimileTelephoneNumber" }, { "<home-phone>", "homePhone" }, { "<mobile>", "mobile" },

@@ -6,8 +6,6 @@ using Xunit;
 
 public class PanelTests
 {
-    const string Fields = @"{\rtf1\ansi Hi <username> on <computername>, <year>: <full-name>.}";
-
     [Fact]
     public void InsertFillsStandardFieldsAndEmptiesDirectoryFieldsWithoutDirectory()
     {
