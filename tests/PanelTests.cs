@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using OutlookTemplates;
 using Xunit;
@@ -12,7 +13,7 @@ public class PanelTests
         Helpers.NewAppData();
         AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapPort", "1");
         TestForm panel = Helpers.OpenPanel(out Outlook.Inspector mail, out AddinModule module);
-        Assert.Equal(new[] { "This is your first Template" }, Helpers.Read(module.filePath, "title"));
+        Assert.Equal("This is your first Template", Assert.Single(panel.listBox1.Items.Cast<object>()));
         panel.listBox1.SelectedIndex = 0;
         panel.btnInsert.PerformClick();
         Assert.Contains(DateTime.Now.ToShortDateString(), mail.Body.Text);
