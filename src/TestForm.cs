@@ -189,6 +189,8 @@ namespace OutlookTemplates
 			{
 				editor.textBox1.Text = row["title"].ToString();
 				editor.textBox1.ReadOnly = true;
+				// Mono keeps the formatting of the first run of text only when the handle exists first.
+				IntPtr handle = editor.richTextBoxEx1.Handle;
 				editor.richTextBoxEx1.Rtf = row["template"].ToString();
 				if (editor.ShowDialog() != DialogResult.OK)
 				{

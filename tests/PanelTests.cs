@@ -48,26 +48,41 @@ public class PanelTests
     }
 
     [Fact]
-    public void EditKeepsNameAndSavesBodyAndDeleteRemovesTemplate()
+    public void EditKeepsNameAndFormattingAndDeleteRemovesTemplate()
     {
         Helpers.NewAppData();
         TestForm panel = Helpers.OpenPanel(out Outlook.Inspector mail, out AddinModule module);
-        panel.listBox1.SelectedIndex = 0;
+        Helpers.WhenShown(f => f is frmNewTemplate, f =>
+        {
+            frmNewTemplate editor = (frmNewTemplate)f;
+            editor.textBox1.Text = "Order";
+            editor.richTextBoxEx1.Text = "Kind regards";
+            editor.richTextBoxEx1.Select(0, 4);
+            editor.richTextBoxEx1.SetSelectionBold(true);
+            Helpers.Click(editor, "btnOK");
+        });
+        panel.btnNew.PerformClick();
+        panel.listBox1.SelectedIndex = 1;
+        bool bold = false;
         Helpers.WhenShown(f => f is frmNewTemplate, f =>
         {
             frmNewTemplate editor = (frmNewTemplate)f;
             Assert.True(editor.textBox1.ReadOnly);
-            Assert.Contains("first template", editor.richTextBoxEx1.Text);
-            editor.richTextBoxEx1.Text = "Changed body";
+            editor.richTextBoxEx1.Select(0, 4);
+            bold = editor.richTextBoxEx1.SelectionFont.Bold;
+            editor.richTextBoxEx1.AppendText(" and thanks");
             Helpers.Click(editor, "btnOK");
         });
         panel.btnEdit.PerformClick();
-        Assert.Equal(new[] { "This is your first Template" }, Helpers.Read(module.filePath, "title"));
-        Assert.Contains("Changed body", Helpers.Read(module.filePath, "template")[0]);
+        Assert.True(bold);
+        Assert.Equal(new[] { "This is your first Template", "Order" }, Helpers.Read(module.filePath, "title"));
+        string saved = Helpers.Read(module.filePath, "template")[1];
+        Assert.Contains(@"\b Kind\b0", saved);
+        Assert.Contains("and thanks", saved);
 
-        panel.listBox1.SelectedIndex = 0;
+        panel.listBox1.SelectedIndex = 1;
         panel.btnDelete.PerformClick();
-        Assert.Empty(Helpers.Read(module.filePath, "title"));
-        Assert.Empty(panel.listBox1.Items);
+        Assert.Equal(new[] { "This is your first Template" }, Helpers.Read(module.filePath, "title"));
+        Assert.Equal(new[] { "This is your first Template" }, panel.listBox1.Items.Cast<object>());
     }
 }
