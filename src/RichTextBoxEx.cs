@@ -6,7 +6,8 @@ namespace OutlookTemplates
 {
 	/// <summary>
 	/// A RichTextBox whose formatting calls change one property of the selected text and keep the
-	/// others, character by character, so a selection of mixed fonts keeps its mix.
+	/// others, one stretch of characters of one font at a time, so a selection of mixed fonts keeps
+	/// its mix and each stretch stays one run of the RTF.
 	/// </summary>
 	public class RichTextBoxEx : RichTextBox
 	{
@@ -55,10 +56,15 @@ namespace OutlookTemplates
 				return;
 			}
 			changing = true;
-			for (int i = start; i < start + length; i++)
+			for (int i = start, end; i < start + length; i = end)
 			{
 				Font font = CharacterFont(i);
-				Select(i, 1);
+				end = i + 1;
+				while (end < start + length && CharacterFont(end).Equals(font))
+				{
+					end++;
+				}
+				Select(i, end - i);
 				SelectionFont = change(font);
 			}
 			changing = false;

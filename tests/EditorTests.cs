@@ -9,12 +9,13 @@ public class EditorTests
     {
         frmNewTemplate editor = new frmNewTemplate();
         RichTextBoxEx box = editor.richTextBoxEx1;
-        box.Text = "abc";
+        box.Text = "abc <first-name>";
         box.Select(0, 1);
         box.SetSelectionBold(true);
-        box.Select(0, 3);
+        box.Select(0, box.TextLength);
         box.SetSelectionSize(14);
         box.SetSelectionItalic(true);
+        Assert.Contains("<first-name>", box.Rtf);
         box.Select(0, 1);
         Assert.Equal(FontStyle.Bold | FontStyle.Italic, box.SelectionFont.Style);
         Assert.Equal(14, box.SelectionFont.Size);
