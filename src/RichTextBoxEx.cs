@@ -73,21 +73,26 @@ namespace OutlookTemplates
 
 		/// <summary>
 		/// Mono reports the font of the character before the last one for the text's last
-		/// character, so that one is read from a copy that has a character after it.
+		/// character, so that one is read from a copy that has a character after it. RTF keeps
+		/// sizes in half points, so where the copy's font matches the one before it but for less
+		/// than half a point of size, the last character has that font.
 		/// </summary>
 		private Font CharacterFont(int index)
 		{
 			Select(index, 1);
+			Font font = SelectionFont ?? Font;
 			if (index < TextLength - 1)
 			{
-				return SelectionFont ?? Font;
+				return font;
 			}
 			using (RichTextBox copy = new RichTextBox())
 			{
 				copy.Rtf = SelectedRtf;
 				copy.AppendText(" ");
 				copy.Select(0, 1);
-				return copy.SelectionFont ?? Font;
+				Font last = copy.SelectionFont ?? Font;
+				bool same = last.Name == font.Name && last.Style == font.Style && Math.Abs(last.Size - font.Size) < 0.5f;
+				return same ? font : last;
 			}
 		}
 

@@ -13,9 +13,9 @@ public class EditorTests
         box.Select(0, 1);
         box.SetSelectionBold(true);
         box.Select(0, box.TextLength);
-        box.SetSelectionSize(14);
         box.SetSelectionItalic(true);
         Assert.Contains("<first-name>", box.Rtf);
+        box.SetSelectionSize(14);
         box.Select(0, 1);
         Assert.Equal(FontStyle.Bold | FontStyle.Italic, box.SelectionFont.Style);
         Assert.Equal(14, box.SelectionFont.Size);
