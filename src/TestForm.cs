@@ -3,6 +3,7 @@ using System.Data;
 using System.DirectoryServices;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using AddinExpress.OL;
 
@@ -191,7 +192,9 @@ namespace OutlookTemplates
 				editor.textBox1.ReadOnly = true;
 				// Mono keeps the formatting of the first run of text only when the handle exists first.
 				IntPtr handle = editor.richTextBoxEx1.Handle;
-				editor.richTextBoxEx1.Rtf = row["template"].ToString();
+				// Mono reads the \par that closes the template as one more line and would save it as one;
+				// without it, the last line is saved with its \par again.
+				editor.richTextBoxEx1.Rtf = Regex.Replace(row["template"].ToString(), @"\\par(\s*\}\s*)$", "$1");
 				if (editor.ShowDialog() != DialogResult.OK)
 				{
 					return;

@@ -77,8 +77,7 @@ public class PanelTests
         Assert.True(bold);
         Assert.Equal(new[] { "This is your first Template", "Order" }, Helpers.Read(module.filePath, "title"));
         string saved = Helpers.Read(module.filePath, "template")[1];
-        Assert.Contains(@"\b Kind\b0", saved);
-        Assert.Contains("and thanks", saved);
+        Assert.Contains(@"\b Kind\b0  regards and thanks\par" + "\n}", saved);
 
         panel.listBox1.SelectedIndex = 1;
         panel.btnDelete.PerformClick();
