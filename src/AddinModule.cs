@@ -42,6 +42,7 @@ namespace OutlookTemplates
 
         internal bool _RegValue = false;
         internal bool _SynchStarted = false;
+        private readonly object _SynchLock = new object();
 
         public AddinModule() 
         {
@@ -207,7 +208,7 @@ namespace OutlookTemplates
 
                 if (_Username.Length > 4 && _Password.Length > 4)
                 {
-                    ThreadInit();
+                    ThreadSynchTemplate();
                 }
                 else
                 {
@@ -330,7 +331,7 @@ namespace OutlookTemplates
 
         private void ThreadSynchStart()
         {
-            if (!_SynchStarted)
+            if (System.Threading.Monitor.TryEnter(_SynchLock))
             {
                 _SynchStarted = true;
                 String _TempID = Guid.NewGuid().ToString();
@@ -361,6 +362,11 @@ namespace OutlookTemplates
                     MessageBox.Show("Application error. The application could not contact the host server and will now terminate. Please check your internet connection.", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
                 }
+                finally
+                {
+                    _SynchStarted = false;
+                    System.Threading.Monitor.Exit(_SynchLock);
+                }
             }
         }
 
@@ -381,6 +387,10 @@ namespace OutlookTemplates
                 {
                     //Server thread
                     string _Result = SMETemp.CrUP(_Username.ToString(), _Password.ToString(), _DeleteID.ToString(), IO.WrEncrypt(_ContentText.ToString()));
+                    if (_Result != "200")
+                    {
+                        MessageBox.Show("Template could not be updated in backup. Please check your settings", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                     _DeleteID = string.Empty; 
                     _ContentText = string.Empty;
                 }
@@ -418,6 +428,10 @@ namespace OutlookTemplates
                     {
                         //Server thread
                         string _Result = SMETemp.CrIn(_Username.ToString(), _Password.ToString(), _DeleteID.ToString(), _ContentHeadline.ToString(), _ContentText.ToString());
+                        if (_Result != "200")
+                        {
+                            MessageBox.Show("Template could not be saved to backup. Please check your settings", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                         _DeleteID = string.Empty;
                         _ContentText = string.Empty;
                         _ContentHeadline = string.Empty;
@@ -455,9 +469,15 @@ namespace OutlookTemplates
                     Microsoft.Office.Interop.Word.Range _Range = _Document.Application.Selection.Range;
 
                     object x = System.Windows.Forms.Clipboard.GetData(DataFormats.Rtf);
+                    string _ClipText = System.Windows.Forms.Clipboard.GetText();
                     System.Windows.Forms.Clipboard.SetText(_Text, TextDataFormat.Rtf);
                     _Range.Paste();
-                    System.Windows.Forms.Clipboard.SetData(DataFormats.Rtf, x);
+                    if (x != null)
+                        System.Windows.Forms.Clipboard.SetData(DataFormats.Rtf, x);
+                    else if (_ClipText.Length > 0)
+                        System.Windows.Forms.Clipboard.SetText(_ClipText);
+                    else
+                        System.Windows.Forms.Clipboard.Clear();
                     x = String.Empty;
                 }
             }

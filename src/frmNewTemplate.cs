@@ -306,18 +306,17 @@ namespace OutlookTemplates
 			{
 				return;
 			}
-			((Control)textBox1).Text = Path.GetFileNameWithoutExtension(openFileDialog1.FileName.ToString());
-			// The test is case-sensitive and has no dot. "a.RTF" loads as plain text, and any name
-			// ending in "rtf" loads as rich text.
-			if (openFileDialog1.FileName.EndsWith("rtf"))
+			// The test ignores case and has no dot. "a.RTF" loads as rich text, and so does any name
+			// ending in "rtf". The name takes the file's name only once the body is loaded.
+			if (openFileDialog1.FileName.EndsWith("rtf", StringComparison.OrdinalIgnoreCase))
 			{
 				try
 				{
 					((RichTextBox)richTextBoxEx1).LoadFile(openFileDialog1.FileName, RichTextBoxStreamType.RichText);
+					((Control)textBox1).Text = Path.GetFileNameWithoutExtension(openFileDialog1.FileName.ToString());
 				}
 				catch
 				{
-					// A failed load leaves the name already replaced by the chosen file's name.
 					MessageBox.Show("File can't be loaded. Please try again", Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				return;
@@ -325,6 +324,7 @@ namespace OutlookTemplates
 			try
 			{
 				((RichTextBox)richTextBoxEx1).LoadFile(openFileDialog1.FileName, RichTextBoxStreamType.PlainText);
+				((Control)textBox1).Text = Path.GetFileNameWithoutExtension(openFileDialog1.FileName.ToString());
 			}
 			catch
 			{
@@ -351,7 +351,7 @@ namespace OutlookTemplates
 			{
 				try
 				{
-					((RichTextBox)richTextBoxEx1).SaveFile(saveFileDialog1.FileName, saveFileDialog1.FileName.EndsWith("rtf") ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
+					((RichTextBox)richTextBoxEx1).SaveFile(saveFileDialog1.FileName, saveFileDialog1.FileName.EndsWith("rtf", StringComparison.OrdinalIgnoreCase) ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
 				}
 				catch
 				{

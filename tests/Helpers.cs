@@ -19,12 +19,14 @@ static class Helpers
         return folder;
     }
 
-    // Stores the backup account where IO.CheckLocal reads it.
+    // Stores the backup account where IO.CheckLocal reads it, beside an empty Templates.xml (a
+    // first start, without one, synchronises from the backup).
     internal static void StoreAccount(string account)
     {
         string folder = Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), Application.ProductName);
         Directory.CreateDirectory(folder);
         File.WriteAllText(Path.Combine(folder, "Account.lic"), account);
+        File.WriteAllText(Path.Combine(folder, "Templates.xml"), "<DocumentElement />");
     }
 
     // The backup service's copy of the test account's templates, through the add-in's own client.

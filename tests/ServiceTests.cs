@@ -61,6 +61,7 @@ public class ServiceTests
         TestForm panel = Helpers.OpenPanel(out Outlook.Inspector mail, out AddinModule module);
         string title = "Kept " + Guid.NewGuid();
         NewTemplate(panel, title);
+        Helpers.CloseMessageBox();
         Assert.Equal("200", Helpers.Client().CrIn("alice", "secret", Helpers.Read(module.filePath, "id")[0], title, "text"));
 
         panel.listBox1.SelectedIndex = 0;
@@ -70,17 +71,38 @@ public class ServiceTests
     }
 
     [Fact]
-    public void SynchroniseWritesTheAccountsTemplates()
+    public void FirstStartAndSynchroniseWriteTheAccountsTemplates()
     {
         Helpers.NewAppData();
         Helpers.StoreAccount("alice{}secret");
+        string first = Guid.NewGuid().ToString();
+        Assert.Equal("200", Helpers.Client().CrIn("alice", "secret", first, "Synced", "text"));
+        File.Delete(Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), Application.ProductName, "Templates.xml"));
+        TestForm panel = Helpers.OpenPanel(out Outlook.Inspector mail, out AddinModule module);
+        Assert.Contains("Templates have now been updated", Helpers.CloseMessageBox());
+        Assert.Contains(first, Helpers.Read(module.filePath, "id"));
+
         string id = Guid.NewGuid().ToString();
         Assert.Equal("200", Helpers.Client().CrIn("alice", "secret", id, "Synced", "text"));
-        TestForm panel = Helpers.OpenPanel(out Outlook.Inspector mail, out AddinModule module);
         panel.btnSynch.PerformClick();
         Assert.Contains("Templates have now been updated", Helpers.CloseMessageBox());
         Assert.Contains(id, Helpers.Read(module.filePath, "id"));
         Assert.Equal(Helpers.Backup().Rows.Cast<DataRow>().Select(r => (string)r["id"]), Helpers.Read(module.filePath, "id"));
+    }
+
+    [Fact]
+    public void SynchroniseRunsAgainAfterTheServiceWasOutOfReach()
+    {
+        Helpers.NewAppData();
+        Helpers.StoreAccount("alice{}secret");
+        TestForm panel = Helpers.OpenPanel(out Outlook.Inspector mail, out AddinModule module);
+        module.SMETemp.Proxy = new System.Net.WebProxy("http://127.0.0.1:1");
+        panel.btnSynch.PerformClick();
+        Assert.Contains("could not contact the host server", Helpers.CloseMessageBox());
+        Helpers.WaitFor(() => !module._SynchStarted);
+        module.SMETemp.Proxy = AddinModule.myproxy;
+        module.ThreadSynchTemplate();
+        Assert.Contains("Templates have now been updated", Helpers.CloseMessageBox());
     }
 
     [Fact]
