@@ -33,7 +33,7 @@ namespace OutlookTemplates
         internal String _TempID = "";
         internal String _Username = "";
         internal String _Password = "";
-        internal string filePath = System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName.ToString() + "\\Templates.xml";
+        internal string filePath = System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName + "\\Templates.xml";
 
         internal OutlookTemplates.SMETemplates.SmeTemplates SMETemp = new OutlookTemplates.SMETemplates.SmeTemplates();
         internal static int ProxyStatus =0;
@@ -203,7 +203,7 @@ namespace OutlookTemplates
                 _Username = "";
                 _TempID = "";
             }
-            if (!System.IO.File.Exists(filePath.ToString()))
+            if (!System.IO.File.Exists(filePath))
             {
 
                 if (_Username.Length > 4 && _Password.Length > 4)
@@ -225,13 +225,13 @@ namespace OutlookTemplates
         internal void CreateBaseXML()
         {
 
-            XmlTextWriter xmlDoc = new XmlTextWriter(filePath.ToString(), null);
+            XmlTextWriter xmlDoc = new XmlTextWriter(filePath, null);
             xmlDoc.WriteStartDocument(true);
             xmlDoc.WriteStartElement("DocumentElement");
             xmlDoc.WriteStartElement("Templates");
             xmlDoc.WriteElementString("id", Guid.NewGuid().ToString());
             xmlDoc.WriteElementString("title", "This is your first Template");
-            xmlDoc.WriteElementString("template", GetResourceTextFile("OutlookTemplates.IntroTemplate.txt").ToString());
+            xmlDoc.WriteElementString("template", GetResourceTextFile("OutlookTemplates.IntroTemplate.txt"));
             xmlDoc.WriteEndElement();
             xmlDoc.WriteEndElement();
             xmlDoc.WriteEndDocument();
@@ -300,10 +300,10 @@ namespace OutlookTemplates
                     if (_Password.Length > 4 && _Username.Length > 4 && _DeleteID.Length ==36)
                     {
                         //Server thread
-                        string _Result = SMETemp.CrD(_Username.ToString(), _Password.ToString(), _DeleteID.ToString());
+                        string _Result = SMETemp.CrD(_Username, _Password, _DeleteID);
                         if (_Result != "200")
                         {
-                            MessageBox.Show("Template could not be deleted from backup. Please check your settings", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("Template could not be deleted from backup. Please check your settings", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else
                         {
@@ -339,14 +339,14 @@ namespace OutlookTemplates
                 {
                     if (_Password.Length > 4 && _Username.Length > 4)
                     {
-                        DataTable _SyncDT = SMETemp.CrS(_Username.ToString(), _Password.ToString());
+                        DataTable _SyncDT = SMETemp.CrS(_Username, _Password);
                         try
                         {
-                            _SyncDT.WriteXml(System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName.ToString() + "\\" + _TempID.ToString() + ".xml");
+                            _SyncDT.WriteXml(System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName + "\\" + _TempID + ".xml");
 
-                            System.IO.File.Copy(System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName.ToString() + "\\" + _TempID.ToString() + ".xml", filePath.ToString(), true);
-                            System.IO.File.Delete(System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName.ToString() + "\\" + _TempID.ToString() + ".xml");
-                            MessageBox.Show("Templates have now been updated. Please close the email window and open it again, to see the changes.", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            System.IO.File.Copy(System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName + "\\" + _TempID + ".xml", filePath, true);
+                            System.IO.File.Delete(System.Environment.GetEnvironmentVariable("APPDATA") + "\\" + System.Windows.Forms.Application.ProductName + "\\" + _TempID + ".xml");
+                            MessageBox.Show("Templates have now been updated. Please close the email window and open it again, to see the changes.", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             _SynchStarted = false;
 
                         }
@@ -359,7 +359,7 @@ namespace OutlookTemplates
                 }
                 catch 
                 {
-                    MessageBox.Show("Application error. The application could not contact the host server and will now terminate. Please check your internet connection.", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Application error. The application could not contact the host server and will now terminate. Please check your internet connection.", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
                 }
                 finally
@@ -386,10 +386,10 @@ namespace OutlookTemplates
                 if (_Password.Length > 4 && _Username.Length > 4 && _DeleteID.Length == 36)
                 {
                     //Server thread
-                    string _Result = SMETemp.CrUP(_Username.ToString(), _Password.ToString(), _DeleteID.ToString(), IO.WrEncrypt(_ContentText.ToString()));
+                    string _Result = SMETemp.CrUP(_Username, _Password, _DeleteID, IO.WrEncrypt(_ContentText.ToString()));
                     if (_Result != "200")
                     {
-                        MessageBox.Show("Template could not be updated in backup. Please check your settings", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Template could not be updated in backup. Please check your settings", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     _DeleteID = string.Empty; 
                     _ContentText = string.Empty;
@@ -427,10 +427,10 @@ namespace OutlookTemplates
                     if (_Password.Length > 4 && _Username.Length > 4 && _DeleteID.Length == 36 && _ContentText.Length >0 && _ContentHeadline.Length >4)
                     {
                         //Server thread
-                        string _Result = SMETemp.CrIn(_Username.ToString(), _Password.ToString(), _DeleteID.ToString(), _ContentHeadline.ToString(), _ContentText.ToString());
+                        string _Result = SMETemp.CrIn(_Username, _Password, _DeleteID, _ContentHeadline, _ContentText);
                         if (_Result != "200")
                         {
-                            MessageBox.Show("Template could not be saved to backup. Please check your settings", System.Windows.Forms.Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("Template could not be saved to backup. Please check your settings", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         _DeleteID = string.Empty;
                         _ContentText = string.Empty;
@@ -500,11 +500,11 @@ namespace OutlookTemplates
 
                 if (_Range.Start != _Range.End)
                 {
-                    return _Range.Text.ToString();
+                    return _Range.Text;
                 }
                 else
                 {
-                    return String.Empty.ToString();
+                    return String.Empty;
                 }
                 }
             else

@@ -98,8 +98,8 @@ namespace OutlookTemplates
 			// any toolbar change uses them: 10 and "Times New Roman".
 			toolStripComboBox2.Text = "10";
 			toolStripComboBox1.Text = "Times New Roman";
-			((RichTextBoxEx)richTextBoxEx1).SetSelectionSize(Convert.ToInt16(toolStripComboBox2.Text.ToString()));
-			((RichTextBoxEx)richTextBoxEx1).SetSelectionFont(toolStripComboBox1.Text.ToString());
+			richTextBoxEx1.SetSelectionSize(Convert.ToInt16(toolStripComboBox2.Text));
+			richTextBoxEx1.SetSelectionFont(toolStripComboBox1.Text);
 		}
 
 		/// <summary>
@@ -108,22 +108,22 @@ namespace OutlookTemplates
 		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			if (((Control)textBox1).Text.Length >= 5)
+			if (textBox1.Text.Length >= 5)
 			{
-				((Form)this).DialogResult = DialogResult.OK;
+				DialogResult = DialogResult.OK;
 			}
 			else
 			{
 				// The dialog stays open here because DialogResult is left unset. Focus goes back
 				// to the name box for another try.
-				MessageBox.Show("The Template must be given a name that is longer than 5 characters. Please try again", Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-				((Control)textBox1).Focus();
+				MessageBox.Show("The Template must be given a name that is longer than 5 characters. Please try again", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				textBox1.Focus();
 			}
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-			((Form)this).DialogResult = DialogResult.Cancel;
+			DialogResult = DialogResult.Cancel;
 		}
 
 		/// <summary>
@@ -279,7 +279,7 @@ namespace OutlookTemplates
 			{
 				selectedText = "<time>";
 			}
-			((TextBoxBase)richTextBoxEx1).SelectedText = selectedText;
+			richTextBoxEx1.SelectedText = selectedText;
 		}
 
 		/// <summary>
@@ -312,23 +312,23 @@ namespace OutlookTemplates
 			{
 				try
 				{
-					((RichTextBox)richTextBoxEx1).LoadFile(openFileDialog1.FileName, RichTextBoxStreamType.RichText);
-					((Control)textBox1).Text = Path.GetFileNameWithoutExtension(openFileDialog1.FileName.ToString());
+					richTextBoxEx1.LoadFile(openFileDialog1.FileName, RichTextBoxStreamType.RichText);
+					textBox1.Text = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
 				}
 				catch
 				{
-					MessageBox.Show("File can't be loaded. Please try again", Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("File can't be loaded. Please try again", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				return;
 			}
 			try
 			{
-				((RichTextBox)richTextBoxEx1).LoadFile(openFileDialog1.FileName, RichTextBoxStreamType.PlainText);
-				((Control)textBox1).Text = Path.GetFileNameWithoutExtension(openFileDialog1.FileName.ToString());
+				richTextBoxEx1.LoadFile(openFileDialog1.FileName, RichTextBoxStreamType.PlainText);
+				textBox1.Text = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
 			}
 			catch
 			{
-				MessageBox.Show("File can't be loaded. Please try again", Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show("File can't be loaded. Please try again", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 
@@ -346,16 +346,16 @@ namespace OutlookTemplates
 			// With AddExtension on, a name typed without an extension gets the extension of the
 			// selected filter, rtf by default.
 			saveFileDialog1.AddExtension = true;
-			((FileDialog)saveFileDialog1).FileName = ((Control)textBox1).Text.ToString();
+			saveFileDialog1.FileName = textBox1.Text;
 			if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				try
 				{
-					((RichTextBox)richTextBoxEx1).SaveFile(saveFileDialog1.FileName, saveFileDialog1.FileName.EndsWith("rtf", StringComparison.OrdinalIgnoreCase) ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
+					richTextBoxEx1.SaveFile(saveFileDialog1.FileName, saveFileDialog1.FileName.EndsWith("rtf", StringComparison.OrdinalIgnoreCase) ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
 				}
 				catch
 				{
-					MessageBox.Show("File can't be saved. Please try again", Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("File can't be saved. Please try again", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
 		}
@@ -364,7 +364,7 @@ namespace OutlookTemplates
 		{
 			if (colorDialog1.ShowDialog() == DialogResult.OK)
 			{
-				((RichTextBox)richTextBoxEx1).SelectionColor = colorDialog1.Color;
+				richTextBoxEx1.SelectionColor = colorDialog1.Color;
 			}
 		}
 
@@ -374,68 +374,68 @@ namespace OutlookTemplates
 		/// </summary>
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
-			if (((RichTextBox)richTextBoxEx1).SelectionFont != null && ((RichTextBox)richTextBoxEx1).SelectionFont.Bold)
+			if (richTextBoxEx1.SelectionFont != null && richTextBoxEx1.SelectionFont.Bold)
 			{
-				((RichTextBoxEx)richTextBoxEx1).SetSelectionBold(false);
+				richTextBoxEx1.SetSelectionBold(false);
 			}
 			else
 			{
-				((RichTextBoxEx)richTextBoxEx1).SetSelectionBold(true);
+				richTextBoxEx1.SetSelectionBold(true);
 			}
 		}
 
 		private void toolStripButton3_Click(object sender, EventArgs e)
 		{
-			if (((RichTextBox)richTextBoxEx1).SelectionFont != null && ((RichTextBox)richTextBoxEx1).SelectionFont.Italic)
+			if (richTextBoxEx1.SelectionFont != null && richTextBoxEx1.SelectionFont.Italic)
 			{
-				((RichTextBoxEx)richTextBoxEx1).SetSelectionItalic(false);
+				richTextBoxEx1.SetSelectionItalic(false);
 			}
 			else
 			{
-				((RichTextBoxEx)richTextBoxEx1).SetSelectionItalic(true);
+				richTextBoxEx1.SetSelectionItalic(true);
 			}
 		}
 
 		private void toolStripButton2_Click(object sender, EventArgs e)
 		{
-			if (((RichTextBox)richTextBoxEx1).SelectionFont != null && ((RichTextBox)richTextBoxEx1).SelectionFont.Underline)
+			if (richTextBoxEx1.SelectionFont != null && richTextBoxEx1.SelectionFont.Underline)
 			{
-				((RichTextBoxEx)richTextBoxEx1).SetSelectionUnderlined(false);
+				richTextBoxEx1.SetSelectionUnderlined(false);
 			}
 			else
 			{
-				((RichTextBoxEx)richTextBoxEx1).SetSelectionUnderlined(true);
+				richTextBoxEx1.SetSelectionUnderlined(true);
 			}
 		}
 
 		private void cutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			((TextBoxBase)richTextBoxEx1).Cut();
+			richTextBoxEx1.Cut();
 		}
 
 		private void copyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			((TextBoxBase)richTextBoxEx1).Copy();
+			richTextBoxEx1.Copy();
 		}
 
 		private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			((TextBoxBase)richTextBoxEx1).Paste();
+			richTextBoxEx1.Paste();
 		}
 
 		private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			((TextBoxBase)richTextBoxEx1).SelectedText = "";
+			richTextBoxEx1.SelectedText = "";
 		}
 
 		private void toolStripComboBox2_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			((RichTextBoxEx)richTextBoxEx1).SetSelectionSize(Convert.ToInt16(((ToolStripItem)toolStripComboBox2).Text));
+			richTextBoxEx1.SetSelectionSize(Convert.ToInt16(toolStripComboBox2.Text));
 		}
 
 		private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			((RichTextBoxEx)richTextBoxEx1).SetSelectionFont(((ToolStripItem)toolStripComboBox1).Text.ToString());
+			richTextBoxEx1.SetSelectionFont(toolStripComboBox1.Text);
 		}
 
 		/// <summary>
@@ -446,21 +446,21 @@ namespace OutlookTemplates
 		{
 			try
 			{
-				((ToolStripItem)toolStripComboBox1).Text = ((RichTextBox)richTextBoxEx1).SelectionFont.Name.ToString();
+				toolStripComboBox1.Text = richTextBoxEx1.SelectionFont.Name;
 			}
 			catch
 			{
-				((ToolStripItem)toolStripComboBox1).Text = "";
+				toolStripComboBox1.Text = "";
 			}
 			// Size.ToString() may give a value such as "10.5" that is not in the size list.
 			// Setting Text on a drop-down list selects only an existing item.
 			try
 			{
-				((ToolStripItem)toolStripComboBox2).Text = ((RichTextBox)richTextBoxEx1).SelectionFont.Size.ToString();
+				toolStripComboBox2.Text = richTextBoxEx1.SelectionFont.Size.ToString();
 			}
 			catch
 			{
-				((ToolStripItem)toolStripComboBox2).Text = "";
+				toolStripComboBox2.Text = "";
 			}
 		}
 
@@ -469,7 +469,7 @@ namespace OutlookTemplates
 		/// </summary>
 		private void toolStripButton5_Click(object sender, EventArgs e)
 		{
-			((RichTextBox)richTextBoxEx1).SelectionBullet = true;
+			richTextBoxEx1.SelectionBullet = true;
 		}
 
 		protected override void Dispose(bool disposing)
