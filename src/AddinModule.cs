@@ -297,17 +297,17 @@ namespace OutlookTemplates
                 if ((Convert.ToBoolean(NetworkInformation.IsDomainComputer()) || Convert.ToBoolean(NetworkInformation.IsDomainUser())) && !_RegValue)
                 {
 
-                    if (_Password.Length > 4 && _Username.Length > 4 && _DeleteID.Length ==36)
+                    if (_Password.Length > 4 && _Username.Length > 4 && _TemplateID.Length ==36)
                     {
                         //Server thread
-                        string _Result = SMETemp.CrD(_Username, _Password, _DeleteID);
+                        string _Result = SMETemp.CrD(_Username, _Password, _TemplateID);
                         if (_Result != "200")
                         {
                             MessageBox.Show("Template could not be deleted from backup. Please check your settings", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else
                         {
-                            _DeleteID = "";
+                            _TemplateID = "";
                         }
 
                     }
@@ -383,15 +383,15 @@ namespace OutlookTemplates
             try
             {
 
-                if (_Password.Length > 4 && _Username.Length > 4 && _DeleteID.Length == 36)
+                if (_Password.Length > 4 && _Username.Length > 4 && _TemplateID.Length == 36)
                 {
                     //Server thread
-                    string _Result = SMETemp.CrUP(_Username, _Password, _DeleteID, IO.WrEncrypt(_ContentText.ToString()));
+                    string _Result = SMETemp.CrUP(_Username, _Password, _TemplateID, IO.WrEncrypt(_ContentText.ToString()));
                     if (_Result != "200")
                     {
                         MessageBox.Show("Template could not be updated in backup. Please check your settings", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    _DeleteID = string.Empty; 
+                    _TemplateID = string.Empty; 
                     _ContentText = string.Empty;
                 }
             }
@@ -403,7 +403,7 @@ namespace OutlookTemplates
         }
 
 
-        internal String _DeleteID;
+        internal String _TemplateID;
 
         internal String _ContentText;
         internal String _ContentHeadline;
@@ -424,15 +424,15 @@ namespace OutlookTemplates
                 if ((Convert.ToBoolean(NetworkInformation.IsDomainComputer()) || Convert.ToBoolean(NetworkInformation.IsDomainUser())) && !_RegValue)
                 {
 
-                    if (_Password.Length > 4 && _Username.Length > 4 && _DeleteID.Length == 36 && _ContentText.Length >0 && _ContentHeadline.Length >4)
+                    if (_Password.Length > 4 && _Username.Length > 4 && _TemplateID.Length == 36 && _ContentText.Length >0 && _ContentHeadline.Length >4)
                     {
                         //Server thread
-                        string _Result = SMETemp.CrIn(_Username, _Password, _DeleteID, _ContentHeadline, _ContentText);
+                        string _Result = SMETemp.CrIn(_Username, _Password, _TemplateID, _ContentHeadline, _ContentText);
                         if (_Result != "200")
                         {
                             MessageBox.Show("Template could not be saved to backup. Please check your settings", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        _DeleteID = string.Empty;
+                        _TemplateID = string.Empty;
                         _ContentText = string.Empty;
                         _ContentHeadline = string.Empty;
                     }
@@ -468,17 +468,16 @@ namespace OutlookTemplates
                     Microsoft.Office.Interop.Word.Document _Document = (Microsoft.Office.Interop.Word.Document)_Inspector.WordEditor;
                     Microsoft.Office.Interop.Word.Range _Range = _Document.Application.Selection.Range;
 
-                    object x = System.Windows.Forms.Clipboard.GetData(DataFormats.Rtf);
+                    object _ClipRtf = System.Windows.Forms.Clipboard.GetData(DataFormats.Rtf);
                     string _ClipText = System.Windows.Forms.Clipboard.GetText();
                     System.Windows.Forms.Clipboard.SetText(_Text, TextDataFormat.Rtf);
                     _Range.Paste();
-                    if (x != null)
-                        System.Windows.Forms.Clipboard.SetData(DataFormats.Rtf, x);
+                    if (_ClipRtf != null)
+                        System.Windows.Forms.Clipboard.SetData(DataFormats.Rtf, _ClipRtf);
                     else if (_ClipText.Length > 0)
                         System.Windows.Forms.Clipboard.SetText(_ClipText);
                     else
                         System.Windows.Forms.Clipboard.Clear();
-                    x = String.Empty;
                 }
             }
             catch

@@ -168,7 +168,7 @@ namespace OutlookTemplates
 				string id = Guid.NewGuid().ToString();
 				templates.Rows.Add(id, editor.textBox1.Text, editor.richTextBoxEx1.Rtf);
 				SaveTemplates();
-				Module._DeleteID = id;
+				Module._TemplateID = id;
 				Module._ContentHeadline = editor.textBox1.Text;
 				Module._ContentText = editor.richTextBoxEx1.Rtf;
 				Module.ThreadInsertTemplate();
@@ -201,7 +201,7 @@ namespace OutlookTemplates
 				}
 				row["template"] = editor.richTextBoxEx1.Rtf;
 				SaveTemplates();
-				Module._DeleteID = row["id"].ToString();
+				Module._TemplateID = row["id"].ToString();
 				Module._ContentText = editor.richTextBoxEx1.Rtf;
 				Module.ThreadUpdateTemplate();
 				if (editor.checkBox1.Checked)
@@ -221,7 +221,7 @@ namespace OutlookTemplates
 			string id = row["id"].ToString();
 			templates.Rows.Remove(row);
 			SaveTemplates();
-			Module._DeleteID = id;
+			Module._TemplateID = id;
 			Module.ThreadDeleteTemplate();
 		}
 
